@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -39,6 +41,52 @@ namespace linear.Tests
             Assert.Equal(new[] { "条码", "文字" }, new[] { Get<DataGridView>("dataGridView1").Columns[0].HeaderText, Get<DataGridView>("dataGridView1").Columns[1].HeaderText });
             Assert.Equal("打印设置", Get<TabPage>("tabPage4").Text);
             Assert.True(Get<Button>("btnStartPolling").Visible);
+        }
+
+        [Fact]
+        public void FileLoadsIntoRows()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "6901234567892,甲\n\nB2\tb\n");
+            Get<OpenFileDialog>("OfdMain").FileName = file;
+            form.FillData();
+            DataGridView grid = Get<DataGridView>("dataGridView1");
+            Assert.Equal(2, grid.Rows.Count);
+            Assert.Equal("甲", grid.Rows[0].Cells[1].Value);
+            Assert.Equal("B2", grid.Rows[1].Cells[0].Value);
+        }
+
+        [Fact]
+        public void AddSearchAndClearChangeRows()
+        {
+            DataGridView grid = Get<DataGridView>("dataGridView1");
+            Get<TextBox>("txtSearch").Text = "A1";
+            Call("btnAdd_Click", null, EventArgs.Empty);
+            Get<TextBox>("txtSearch").Text = "B2";
+            Call("btnAdd_Click", null, EventArgs.Empty);
+            Get<TextBox>("txtSearch").Text = "B";
+            Assert.Equal(2, grid.Rows.Count);
+            Assert.True(grid.Rows[1].Selected);
+            Assert.False(grid.Rows[0].Selected);
+            Call("btnClearPrintData_Click", null, EventArgs.Empty);
+            Assert.Equal(0, grid.Rows.Count);
+        }
+
+        [Fact]
+        public void ClickedRowShowsBarcodeAndQrCodeOfItsCode()
+        {
+            Get<DataGridView>("dataGridView1").Rows.Add("ABC-123", "");
+            Call("dataGridView1_CellClick", null, new DataGridViewCellEventArgs(0, 0));
+            Assert.Equal("ABC-123", new ZXing.BarcodeReader().Decode((Bitmap)Get<PictureBox>("picBarCode").Image).Text);
+            Get<ComboBox>("cmb_ITF").Text = "QR_CODE";
+            Assert.Equal("ABC-123", new ZXing.BarcodeReader().Decode((Bitmap)Get<PictureBox>("picBarCode").Image).Text);
+        }
+
+        [Fact]
+        public void LettersAreRefusedForEan13()
+        {
+            Get<ComboBox>("cmb_ITF").Text = "EAN_13";
+            Assert.IsType<ArgumentException>(Assert.Throws<TargetInvocationException>(() => Call("CreateBarCodeImage", "ABC", null)).InnerException);
         }
     }
 }

@@ -217,22 +217,72 @@ namespace dm
         private void Form1_Load(object sender, EventArgs e)
         {
             this.Text = GetVersionInfo();
+            _linear = new LinearWinForm();
+            _encodingOptions = new QrCodeEncodingOptions { CharacterSet = "UTF-8" };
+            _barcodeWriter = new BarcodeWriter { Format = BarcodeFormat.QR_CODE, Options = _encodingOptions };
+            _foreColor = Color.Black;
+            _backColor = Color.White;
+            _barWidth = 200;
+            _barHeight = 80;
+            _fontSize = 9;
+            _lineHeight = 20;
+            _font = new Font(this.Font.FontFamily, _fontSize);
             cmb_ITF.SelectedIndex = 0;
         }
 
         private Bitmap CreateBarCodeImage(string str_BarCode, string str_ImageFile)
         {
-            return null;
+            _linear.Type = (BarcodeFormat)Enum.Parse(typeof(BarcodeFormat), cmb_ITF.Text);
+            _linear.Data = str_BarCode;
+            _linear.BarcodeWidth = _barWidth;
+            _linear.BarcodeHeight = _barHeight;
+            Bitmap bmp = _linear.drawBarcode();
+            if (!string.IsNullOrEmpty(str_ImageFile))
+            {
+                bmp.Save(str_ImageFile, ImageFormat.Png);
+            }
+            return bmp;
         }
 
         private Bitmap CreateTextImage(string intext, float size, float lineHigh)
         {
-            return null;
+            string[] lines = intext.Split('\n');
+            using (Font font = new Font(_font.FontFamily, size))
+            using (Graphics measure = Graphics.FromImage(new Bitmap(1, 1)))
+            {
+                float width = 1;
+                foreach (string line in lines)
+                {
+                    width = Math.Max(width, measure.MeasureString(line, font).Width);
+                }
+                Bitmap bmp = new Bitmap((int)Math.Ceiling(width), (int)(lineHigh * lines.Length));
+                using (Graphics g = Graphics.FromImage(bmp))
+                using (Brush brush = new SolidBrush(_foreColor))
+                {
+                    g.Clear(_backColor);
+                    for (int i = 0; i < lines.Length; i++)
+                    {
+                        g.DrawString(lines[i], font, brush, 0, i * lineHigh);
+                    }
+                }
+                return bmp;
+            }
         }
 
         private Bitmap CreateQrCodeImage(string text, float size, float lineHigh)
         {
-            return null;
+            _encodingOptions.Width = (int)size;
+            _encodingOptions.Height = (int)size;
+            Bitmap qr = _barcodeWriter.Write(text);
+            Bitmap bmp = new Bitmap(qr.Width, qr.Height + (int)lineHigh);
+            using (Graphics g = Graphics.FromImage(bmp))
+            using (Brush brush = new SolidBrush(_foreColor))
+            {
+                g.Clear(_backColor);
+                g.DrawImage(qr, 0, 0);
+                g.DrawString(text, _font, brush, new RectangleF(0, qr.Height, qr.Width, lineHigh), new StringFormat { Alignment = StringAlignment.Center });
+            }
+            return bmp;
         }
 
         private void ApplyPaperSettings(int fntsize, int intwidth)
@@ -249,6 +299,19 @@ namespace dm
 
         private void cmb_ITF_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (string.IsNullOrEmpty(_barcodeText))
+            {
+                return;
+            }
+            try
+            {
+                picBarCode.Image = cmb_ITF.Text == "QR_CODE" ? CreateQrCodeImage(_barcodeText, _barHeight, _lineHeight) : CreateBarCodeImage(_barcodeText, null);
+            }
+            catch (Exception ex)
+            {
+                picBarCode.Image = null;
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -265,14 +328,32 @@ namespace dm
 
         private void dataGridView1_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
+            Rectangle header = new Rectangle(e.RowBounds.X, e.RowBounds.Y, dataGridView1.RowHeadersWidth, e.RowBounds.Height);
+            TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), dataGridView1.RowHeadersDefaultCellStyle.Font, header, dataGridView1.RowHeadersDefaultCellStyle.ForeColor);
         }
 
         private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
+            _barcodeText = Convert.ToString(dataGridView1.Rows[e.RowIndex].Cells[0].Value);
+            cmb_ITF_SelectedIndexChanged(sender, e);
         }
 
         private void txtSearch_TextChanged(object sender, EventArgs e)
         {
+            foreach (DataGridViewRow row in dataGridView1.Rows)
+            {
+                if (Convert.ToString(row.Cells[0].Value).Contains(txtSearch.Text))
+                {
+                    dataGridView1.ClearSelection();
+                    row.Selected = true;
+                    dataGridView1.FirstDisplayedScrollingRowIndex = row.Index;
+                    break;
+                }
+            }
         }
 
         private void nPrintNum_KeyPress(object sender, KeyPressEventArgs e)
@@ -305,6 +386,10 @@ namespace dm
 
         private void btnView_Click(object sender, EventArgs e)
         {
+            if (OfdMain.ShowDialog() == DialogResult.OK)
+            {
+                FillData();
+            }
         }
 
         private void button4_Click(object sender, EventArgs e)
@@ -321,10 +406,18 @@ namespace dm
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
+            if (txtSearch.Text.Trim().Length == 0)
+            {
+                MessageBox.Show("请输入条码");
+                return;
+            }
+            dataGridView1.Rows.Add(txtSearch.Text.Trim(), "");
         }
 
         private void btnClearPrintData_Click(object sender, EventArgs e)
         {
+            dataGridView1.Rows.Clear();
+            _currentRow = 0;
         }
 
         private void button3_Click(object sender, EventArgs e)
@@ -538,6 +631,17 @@ namespace dm
 
         public void FillData()
         {
+            dataGridView1.Rows.Clear();
+            foreach (string line in System.IO.File.ReadAllLines(OfdMain.FileName, Encoding.UTF8))
+            {
+                if (line.Trim().Length == 0)
+                {
+                    continue;
+                }
+                string[] parts = line.Split(new char[] { ',', '\t' }, 2);
+                dataGridView1.Rows.Add(parts[0].Trim(), parts.Length > 1 ? parts[1].Trim() : "");
+            }
+            _currentRow = 0;
         }
 
         private void StartPolling_Click(object sender, EventArgs e)
