@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -87,6 +89,74 @@ namespace linear.Tests
         {
             Get<ComboBox>("cmb_ITF").Text = "EAN_13";
             Assert.IsType<ArgumentException>(Assert.Throws<TargetInvocationException>(() => Call("CreateBarCodeImage", "ABC", null)).InnerException);
+        }
+
+        [Fact]
+        public void PrintsEveryRowCopiesAndCancelStopsEarly()
+        {
+            PrintDocument document = Get<PrintDocument>("printDocument1");
+            document.PrintController = new PreviewPrintController();
+            int pages = 0;
+            bool cancel = false;
+            document.PrintPage += (s, e) =>
+            {
+                if (++pages == 1 && cancel)
+                {
+                    form.BeginInvoke(new Action(() => Call("btnCancelPrint_Click", null, EventArgs.Empty)));
+                }
+            };
+            Get<DataGridView>("dataGridView1").Rows.Add("A1", "甲");
+            Get<DataGridView>("dataGridView1").Rows.Add("B2", "乙");
+            Get<NumericUpDown>("nPrintNum").Value = 2;
+            Call("btn_PrintStart_Click", null, EventArgs.Empty);
+            Assert.Equal(4, pages);
+            Assert.Equal("第 4/4 张", Get<Label>("lbl_Page").Text);
+            pages = 0;
+            cancel = true;
+            Call("btn_PrintStart_Click", null, EventArgs.Empty);
+            Assert.Equal(2, pages);
+        }
+
+        [Fact]
+        public void PrinterListHoldsThePdfQueue()
+        {
+            Assert.Contains("PDF", Get<ComboBox>("cmb_PrinterNames").Items.Cast<string>());
+            Assert.Equal(Get<ComboBox>("cmb_PrinterNames").Text, Get<PrintDocument>("printDocument1").PrinterSettings.PrinterName);
+        }
+
+        [Fact]
+        public void ReceiptPaperButtonSetsPaperWidth()
+        {
+            Get<RadioButton>("rb_58mm").Checked = true;
+            Assert.Equal(228, Get<PrintDocument>("printDocument1").DefaultPageSettings.PaperSize.Width);
+            Assert.Equal(18, Get<int>("_lineHeight"));
+        }
+
+        [Fact]
+        public void SettingsComeBackInANewWindowOrStartValues()
+        {
+            string ini = Path.Combine(Path.GetDirectoryName(typeof(dm.Form1).Assembly.Location), "config.ini");
+            Assert.Equal(200, Get<int>("_barWidth"));
+            Get<NumericUpDown>("txtW").Value = 321;
+            Get<NumericUpDown>("numericUd_HorizontalOffset").Value = 5;
+            Get<ComboBox>("cmb_ITF").Text = "QR_CODE";
+            Get<NumericUpDown>("nPrintNum").Value = 3;
+            Call("btn_Settings_Click", null, EventArgs.Empty);
+            try
+            {
+                using (var again = new Form1Tests())
+                {
+                    Assert.Equal(321, again.Get<int>("_barWidth"));
+                    Assert.Equal(5, again.Get<int>("_offsetX"));
+                    Assert.Equal(60, again.Get<int>("_paperWidth"));
+                    Assert.Equal("QR_CODE", again.Get<ComboBox>("cmb_ITF").Text);
+                    Assert.Equal(3, again.Get<int>("_printCount"));
+                }
+            }
+            finally
+            {
+                File.Delete(ini);
+            }
         }
     }
 }

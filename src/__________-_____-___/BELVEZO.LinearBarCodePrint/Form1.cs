@@ -222,12 +222,34 @@ namespace dm
             _barcodeWriter = new BarcodeWriter { Format = BarcodeFormat.QR_CODE, Options = _encodingOptions };
             _foreColor = Color.Black;
             _backColor = Color.White;
-            _barWidth = 200;
-            _barHeight = 80;
-            _fontSize = 9;
-            _lineHeight = 20;
+            string ini = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(Form1).Assembly.Location), "config.ini");
+            Func<string, string, string> read = (key, def) =>
+            {
+                StringBuilder value = new StringBuilder(255);
+                getprivateprofilestring("Print", key, def, value, value.Capacity, ini);
+                return value.ToString();
+            };
+            foreach (FontFamily family in FontFamily.Families)
+            {
+                cmb_FontFamily.Items.Add(family.Name);
+            }
+            cmb_fontStyle.Items.AddRange(Enum.GetNames(typeof(FontStyle)));
+            LoadPrinters();
+            cmb_PrinterNames.SelectedItem = read("PrinterName", cmb_PrinterNames.Text);
+            numericUd_PageHeight.Value = int.Parse(read("PaperHeight", "40"));
+            numericUd_PageWidth.Value = int.Parse(read("PaperWidth", "60"));
+            numericUd_HorizontalOffset.Value = int.Parse(read("OffsetX", "0"));
+            numericUd_VerticalOffset.Value = int.Parse(read("OffsetY", "0"));
+            txtW.Value = _barWidth = int.Parse(read("BarWidth", "200"));
+            txtH.Value = _barHeight = int.Parse(read("BarHeight", "80"));
+            _fontSize = int.Parse(read("FontSize", "9"));
+            _lineHeight = _fontSize * 2;
             _font = new Font(this.Font.FontFamily, _fontSize);
+            cmb_fontStyle.SelectedItem = read("FontStyle", "Regular");
+            cmb_FontFamily.SelectedItem = read("FontFamily", _font.FontFamily.Name);
             cmb_ITF.SelectedIndex = 0;
+            cmb_ITF.SelectedItem = read("BarcodeType", "CODE_128");
+            nPrintNum.Value = _printCount = int.Parse(read("PrintNum", "1"));
         }
 
         private Bitmap CreateBarCodeImage(string str_BarCode, string str_ImageFile)
@@ -287,14 +309,40 @@ namespace dm
 
         private void ApplyPaperSettings(int fntsize, int intwidth)
         {
+            _fontSize = fntsize;
+            _lineHeight = fntsize * 2;
+            numericUd_PageWidth.Value = intwidth;
+            cmb_FontFamily_SelectedIndexChanged(this, EventArgs.Empty);
         }
 
         private void btn_PrintStart_Click(object sender, EventArgs e)
         {
+            _totalRows = dataGridView1.Rows.Count;
+            if (_totalRows == 0)
+            {
+                MessageBox.Show("没有打印数据");
+                return;
+            }
+            _currentRow = 0;
+            _printIndex = 0;
+            _pageIndex = 0;
+            pgb.Maximum = _totalRows * _printCount;
+            if (sender == btn_PrintPreview)
+            {
+                printPreviewDialog1.Document = printDocument1;
+                printPreviewDialog1.ShowDialog();
+            }
+            else
+            {
+                printDocument1.Print();
+            }
         }
 
         private void btn_PrintPreview_Click(object sender, EventArgs e)
         {
+            int row = _currentRow;
+            btn_PrintStart_Click(btn_PrintPreview, e);
+            _currentRow = row;
         }
 
         private void cmb_ITF_SelectedIndexChanged(object sender, EventArgs e)
@@ -320,6 +368,7 @@ namespace dm
 
         private void nPrintNum_ValueChanged(object sender, EventArgs e)
         {
+            _printCount = (int)nPrintNum.Value;
         }
 
         private void txtSearch_KeyPress(object sender, KeyPressEventArgs e)
@@ -362,6 +411,17 @@ namespace dm
 
         private void btn_Settings_Click(object sender, EventArgs e)
         {
+            _barWidth = (int)txtW.Value;
+            _barHeight = (int)txtH.Value;
+            string ini = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(Form1).Assembly.Location), "config.ini");
+            string[,] settings = { { "PrinterName", cmb_PrinterNames.Text }, { "PaperWidth", _paperWidth.ToString() }, { "PaperHeight", _paperHeight.ToString() },
+                { "OffsetX", _offsetX.ToString() }, { "OffsetY", _offsetY.ToString() }, { "BarWidth", _barWidth.ToString() }, { "BarHeight", _barHeight.ToString() },
+                { "FontFamily", _font.FontFamily.Name }, { "FontStyle", _font.Style.ToString() }, { "FontSize", _fontSize.ToString() },
+                { "BarcodeType", cmb_ITF.Text }, { "PrintNum", _printCount.ToString() } };
+            for (int i = 0; i < settings.GetLength(0); i++)
+            {
+                writeprivateprofilestring("Print", settings[i, 0], settings[i, 1], ini);
+            }
         }
 
         private void button2_Click(object sender, EventArgs e)
@@ -370,6 +430,7 @@ namespace dm
 
         private void cmb_PrinterNames_SelectedIndexChanged(object sender, EventArgs e)
         {
+            printDocument1.PrinterSettings.PrinterName = cmb_PrinterNames.Text;
         }
 
         private void numericUd_PrintDensity_ValueChanged(object sender, EventArgs e)
@@ -402,6 +463,7 @@ namespace dm
 
         private void btnCancelPrint_Click(object sender, EventArgs e)
         {
+            _totalRows = 0;
         }
 
         private void btnAdd_Click(object sender, EventArgs e)
@@ -430,22 +492,33 @@ namespace dm
 
         private void cmb_FontFamily_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (cmb_FontFamily.SelectedIndex >= 0 && cmb_fontStyle.SelectedIndex >= 0)
+            {
+                _font = new Font(cmb_FontFamily.Text, _fontSize, (FontStyle)Enum.Parse(typeof(FontStyle), cmb_fontStyle.Text));
+            }
         }
 
         private void numericUd_VerticalOffset_ValueChanged(object sender, EventArgs e)
         {
+            _offsetY = (int)numericUd_VerticalOffset.Value;
         }
 
         private void numericUd_HorizontalOffset_ValueChanged(object sender, EventArgs e)
         {
+            _offsetX = (int)numericUd_HorizontalOffset.Value;
         }
 
         private void numericUd_PageHeight_ValueChanged(object sender, EventArgs e)
         {
+            _paperHeight = (int)numericUd_PageHeight.Value;
+            numericUd_PageWidth_ValueChanged(sender, e);
         }
 
         private void numericUd_PageWidth_ValueChanged(object sender, EventArgs e)
         {
+            _paperWidth = (int)numericUd_PageWidth.Value;
+            printDocument1.DefaultPageSettings.PaperSize = new PaperSize("Custom", (int)(_paperWidth * 100 / 25.4), (int)(_paperHeight * 100 / 25.4));
+            printDocument1.DefaultPageSettings.Margins = new Margins(0, 0, 0, 0);
         }
 
         private void chk_AutoAdjust_CheckedChanged(object sender, EventArgs e)
@@ -454,6 +527,24 @@ namespace dm
 
         private void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
         {
+            DataGridViewRow row = dataGridView1.Rows[_currentRow];
+            string code = Convert.ToString(row.Cells[0].Value);
+            float x = _offsetX * 100 / 25.4f;
+            float y = _offsetY * 100 / 25.4f;
+            Bitmap image = cmb_ITF.Text == "QR_CODE" ? CreateQrCodeImage(code, _barHeight, _lineHeight) : CreateBarCodeImage(code, null);
+            Bitmap text = CreateTextImage(Convert.ToString(row.Cells[1].Value), _fontSize, _lineHeight);
+            e.Graphics.DrawImage(image, x, y, image.Width, image.Height);
+            e.Graphics.DrawImage(text, x, y + image.Height, text.Width, text.Height);
+            _pageIndex++;
+            if (++_printIndex >= _printCount)
+            {
+                _printIndex = 0;
+                _currentRow++;
+            }
+            pgb.Value = Math.Min(_pageIndex, pgb.Maximum);
+            lbl_Page.Text = "第 " + _pageIndex + "/" + pgb.Maximum + " 张";
+            Application.DoEvents();
+            e.HasMorePages = _currentRow < _totalRows;
         }
 
         private void button7_Click(object sender, EventArgs e)
@@ -466,22 +557,39 @@ namespace dm
 
         private void rb_2in_CheckedChanged(object sender, EventArgs e)
         {
+            if (rb_2in.Checked)
+            {
+                ApplyPaperSettings(9, 51);
+            }
         }
 
         private void rb_3in_CheckedChanged(object sender, EventArgs e)
         {
+            if (rb_3in.Checked)
+            {
+                ApplyPaperSettings(11, 76);
+            }
         }
 
         private void rb_58mm_CheckedChanged(object sender, EventArgs e)
         {
+            if (rb_58mm.Checked)
+            {
+                ApplyPaperSettings(9, 58);
+            }
         }
 
         private void rb_80mm_CheckedChanged(object sender, EventArgs e)
         {
+            if (rb_80mm.Checked)
+            {
+                ApplyPaperSettings(12, 80);
+            }
         }
 
         private void cmb_fontStyle_SelectedIndexChanged(object sender, EventArgs e)
         {
+            cmb_FontFamily_SelectedIndexChanged(sender, e);
         }
 
         private void chk_ScriptMode_CheckedChanged(object sender, EventArgs e)
@@ -534,6 +642,11 @@ namespace dm
 
         private void LoadPrinters()
         {
+            foreach (string printer in PrinterSettings.InstalledPrinters)
+            {
+                cmb_PrinterNames.Items.Add(printer);
+            }
+            cmb_PrinterNames.SelectedItem = new PrinterSettings().PrinterName;
         }
 
         private void btnLog_Click(object sender, EventArgs e)
