@@ -888,15 +888,9 @@ namespace dm
             this.printDocument1 = new System.Drawing.Printing.PrintDocument();
             this.printPreviewDialog1 = new PrintPreviewDialog();
             this.OfdMain = new OpenFileDialog();
-            // 
-            // tabControl1
-            // 
             this.tabControl1.Controls.Add(this.tabPage1);
             this.tabControl1.Controls.Add(this.tabPage4);
             this.tabControl1.Dock = DockStyle.Fill;
-            // 
-            // tabPage1
-            // 
             this.tabPage1.Controls.Add(this.btnView);
             this.tabPage1.Controls.Add(this.dataGridView1);
             this.tabPage1.Controls.Add(this.txtSearch);
@@ -916,15 +910,9 @@ namespace dm
             this.tabPage1.Controls.Add(this.btnReadSocialCard);
             this.tabPage1.Controls.Add(this.btnStartPolling);
             this.tabPage1.Text = "条码打印";
-            // 
-            // btnView
-            // 
             this.btnView.Location = new System.Drawing.Point(10, 10);
             this.btnView.Text = "浏览...";
             this.btnView.Click += new System.EventHandler(this.btnView_Click);
-            // 
-            // dataGridView1
-            // 
             this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.Columns.Add("Code", "条码");
             this.dataGridView1.Columns.Add("Text", "文字");
@@ -932,104 +920,53 @@ namespace dm
             this.dataGridView1.Size = new System.Drawing.Size(400, 380);
             this.dataGridView1.RowPostPaint += new DataGridViewRowPostPaintEventHandler(this.dataGridView1_RowPostPaint);
             this.dataGridView1.CellClick += new DataGridViewCellEventHandler(this.dataGridView1_CellClick);
-            // 
-            // txtSearch
-            // 
             this.txtSearch.Location = new System.Drawing.Point(100, 12);
             this.txtSearch.Size = new System.Drawing.Size(150, 21);
             this.txtSearch.TextChanged += new System.EventHandler(this.txtSearch_TextChanged);
-            // 
-            // btnAdd
-            // 
             this.btnAdd.Location = new System.Drawing.Point(260, 10);
             this.btnAdd.Text = "添加";
             this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
-            // 
-            // btnClearPrintData
-            // 
             this.btnClearPrintData.Location = new System.Drawing.Point(340, 10);
             this.btnClearPrintData.Text = "清空";
             this.btnClearPrintData.Click += new System.EventHandler(this.btnClearPrintData_Click);
-            // 
-            // cmb_ITF
-            // 
             this.cmb_ITF.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmb_ITF.Items.AddRange(new object[] { "CODE_128", "CODE_39", "EAN_13", "ITF", "QR_CODE" });
             this.cmb_ITF.Location = new System.Drawing.Point(430, 12);
             this.cmb_ITF.SelectedIndexChanged += new System.EventHandler(this.cmb_ITF_SelectedIndexChanged);
-            // 
-            // picBarCode
-            // 
             this.picBarCode.Location = new System.Drawing.Point(430, 45);
             this.picBarCode.Size = new System.Drawing.Size(340, 200);
             this.picBarCode.SizeMode = PictureBoxSizeMode.Zoom;
-            // 
-            // label1
-            // 
             this.label1.Location = new System.Drawing.Point(430, 262);
             this.label1.Text = "份数";
             this.label1.Width = 40;
-            // 
-            // nPrintNum
-            // 
             this.nPrintNum.Location = new System.Drawing.Point(480, 258);
             this.nPrintNum.Maximum = 999;
             this.nPrintNum.Minimum = 1;
             this.nPrintNum.ValueChanged += new System.EventHandler(this.nPrintNum_ValueChanged);
-            // 
-            // btn_PrintStart
-            // 
             this.btn_PrintStart.Location = new System.Drawing.Point(430, 295);
             this.btn_PrintStart.Text = "打印";
             this.btn_PrintStart.Click += new System.EventHandler(this.btn_PrintStart_Click);
-            // 
-            // btn_PrintPreview
-            // 
             this.btn_PrintPreview.Location = new System.Drawing.Point(510, 295);
             this.btn_PrintPreview.Text = "预览";
             this.btn_PrintPreview.Click += new System.EventHandler(this.btn_PrintPreview_Click);
-            // 
-            // btnCancelPrint
-            // 
             this.btnCancelPrint.Location = new System.Drawing.Point(590, 295);
             this.btnCancelPrint.Text = "取消";
             this.btnCancelPrint.Click += new System.EventHandler(this.btnCancelPrint_Click);
-            // 
-            // pgb
-            // 
             this.pgb.Location = new System.Drawing.Point(430, 330);
             this.pgb.Size = new System.Drawing.Size(240, 20);
-            // 
-            // lbl_Page
-            // 
             this.lbl_Page.Location = new System.Drawing.Point(680, 333);
-            // 
-            // chk_IdCard
-            // 
             this.chk_IdCard.Location = new System.Drawing.Point(430, 365);
             this.chk_IdCard.Text = "轮询时读身份证";
             this.chk_IdCard.Width = 150;
-            // 
-            // btnReadIdCard
-            // 
             this.btnReadIdCard.Location = new System.Drawing.Point(430, 395);
             this.btnReadIdCard.Text = "读身份证";
             this.btnReadIdCard.Click += new System.EventHandler(this.ReadIdCard_Click);
-            // 
-            // btnReadSocialCard
-            // 
             this.btnReadSocialCard.Location = new System.Drawing.Point(510, 395);
             this.btnReadSocialCard.Text = "读社保卡";
             this.btnReadSocialCard.Click += new System.EventHandler(this.ReadSocialCard_Click);
-            // 
-            // btnStartPolling
-            // 
             this.btnStartPolling.Location = new System.Drawing.Point(590, 395);
             this.btnStartPolling.Text = "开始轮询";
             this.btnStartPolling.Click += new System.EventHandler(this.StartPolling_Click);
-            // 
-            // tabPage4
-            // 
             this.tabPage4.Controls.Add(this.label5);
             this.tabPage4.Controls.Add(this.cmb_PrinterNames);
             this.tabPage4.Controls.Add(this.label6);
@@ -1054,121 +991,70 @@ namespace dm
             this.tabPage4.Controls.Add(this.rb_80mm);
             this.tabPage4.Controls.Add(this.btn_Settings);
             this.tabPage4.Text = "打印设置";
-            // 
-            // cmb_PrinterNames
-            // 
             this.label5.Location = new System.Drawing.Point(20, 18);
             this.label5.Text = "打印机";
             this.cmb_PrinterNames.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmb_PrinterNames.Location = new System.Drawing.Point(130, 15);
             this.cmb_PrinterNames.Width = 250;
             this.cmb_PrinterNames.SelectedIndexChanged += new System.EventHandler(this.cmb_PrinterNames_SelectedIndexChanged);
-            // 
-            // numericUd_PageWidth
-            // 
             this.label6.Location = new System.Drawing.Point(20, 53);
             this.label6.Text = "纸宽(mm)";
             this.numericUd_PageWidth.Location = new System.Drawing.Point(130, 50);
             this.numericUd_PageWidth.Maximum = 500;
             this.numericUd_PageWidth.ValueChanged += new System.EventHandler(this.numericUd_PageWidth_ValueChanged);
-            // 
-            // numericUd_PageHeight
-            // 
             this.label7.Location = new System.Drawing.Point(20, 88);
             this.label7.Text = "纸高(mm)";
             this.numericUd_PageHeight.Location = new System.Drawing.Point(130, 85);
             this.numericUd_PageHeight.Maximum = 500;
             this.numericUd_PageHeight.ValueChanged += new System.EventHandler(this.numericUd_PageHeight_ValueChanged);
-            // 
-            // numericUd_HorizontalOffset
-            // 
             this.label8.Location = new System.Drawing.Point(20, 123);
             this.label8.Text = "左边距(mm)";
             this.numericUd_HorizontalOffset.Location = new System.Drawing.Point(130, 120);
             this.numericUd_HorizontalOffset.ValueChanged += new System.EventHandler(this.numericUd_HorizontalOffset_ValueChanged);
-            // 
-            // numericUd_VerticalOffset
-            // 
             this.label9.Location = new System.Drawing.Point(20, 158);
             this.label9.Text = "上边距(mm)";
             this.numericUd_VerticalOffset.Location = new System.Drawing.Point(130, 155);
             this.numericUd_VerticalOffset.ValueChanged += new System.EventHandler(this.numericUd_VerticalOffset_ValueChanged);
-            // 
-            // txtW
-            // 
             this.label10.Location = new System.Drawing.Point(20, 193);
             this.label10.Text = "条码宽";
             this.txtW.Location = new System.Drawing.Point(130, 190);
             this.txtW.Maximum = 2000;
-            // 
-            // txtH
-            // 
             this.label11.Location = new System.Drawing.Point(20, 228);
             this.label11.Text = "条码高";
             this.txtH.Location = new System.Drawing.Point(130, 225);
             this.txtH.Maximum = 2000;
-            // 
-            // cmb_FontFamily
-            // 
             this.label12.Location = new System.Drawing.Point(20, 263);
             this.label12.Text = "字体";
             this.cmb_FontFamily.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmb_FontFamily.Location = new System.Drawing.Point(130, 260);
             this.cmb_FontFamily.Width = 250;
             this.cmb_FontFamily.SelectedIndexChanged += new System.EventHandler(this.cmb_FontFamily_SelectedIndexChanged);
-            // 
-            // cmb_fontStyle
-            // 
             this.label13.Location = new System.Drawing.Point(20, 298);
             this.label13.Text = "字形";
             this.cmb_fontStyle.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmb_fontStyle.Location = new System.Drawing.Point(130, 295);
             this.cmb_fontStyle.SelectedIndexChanged += new System.EventHandler(this.cmb_fontStyle_SelectedIndexChanged);
-            // 
-            // rb_2in
-            // 
             this.rb_2in.Location = new System.Drawing.Point(20, 333);
             this.rb_2in.Text = "2英寸";
             this.rb_2in.Width = 80;
             this.rb_2in.CheckedChanged += new System.EventHandler(this.rb_2in_CheckedChanged);
-            // 
-            // rb_3in
-            // 
             this.rb_3in.Location = new System.Drawing.Point(100, 333);
             this.rb_3in.Text = "3英寸";
             this.rb_3in.Width = 80;
             this.rb_3in.CheckedChanged += new System.EventHandler(this.rb_3in_CheckedChanged);
-            // 
-            // rb_58mm
-            // 
             this.rb_58mm.Location = new System.Drawing.Point(180, 333);
             this.rb_58mm.Text = "58mm";
             this.rb_58mm.Width = 80;
             this.rb_58mm.CheckedChanged += new System.EventHandler(this.rb_58mm_CheckedChanged);
-            // 
-            // rb_80mm
-            // 
             this.rb_80mm.Location = new System.Drawing.Point(260, 333);
             this.rb_80mm.Text = "80mm";
             this.rb_80mm.Width = 80;
             this.rb_80mm.CheckedChanged += new System.EventHandler(this.rb_80mm_CheckedChanged);
-            // 
-            // btn_Settings
-            // 
             this.btn_Settings.Location = new System.Drawing.Point(20, 370);
             this.btn_Settings.Text = "保存设置";
             this.btn_Settings.Click += new System.EventHandler(this.btn_Settings_Click);
-            // 
-            // printDocument1
-            // 
             this.printDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument1_PrintPage);
-            // 
-            // OfdMain
-            // 
             this.OfdMain.Filter = "打印列表(*.txt;*.csv)|*.txt;*.csv";
-            // 
-            // Form1
-            // 
             this.ClientSize = new System.Drawing.Size(800, 480);
             this.Controls.Add(this.tabControl1);
             this.Text = "条码打印";
