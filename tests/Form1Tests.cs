@@ -158,5 +158,49 @@ namespace linear.Tests
                 File.Delete(ini);
             }
         }
+
+        private static string Card(string variable, string text, string encoding)
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, text, System.Text.Encoding.GetEncoding(encoding));
+            Environment.SetEnvironmentVariable(variable, file);
+            return file;
+        }
+
+        [Fact]
+        public void IdCardGivesItsRowAndNoCardItsError()
+        {
+            Card("TERMB_CARD", "张三\n110101199003071234\n", "GB2312");
+            Call("ReadIdCard_Click", null, EventArgs.Empty);
+            DataGridViewRow row = Get<DataGridView>("dataGridView1").Rows[0];
+            Assert.Equal(new object[] { "110101199003071234", "张三" }, new[] { row.Cells[0].Value, row.Cells[1].Value });
+            Environment.SetEnvironmentVariable("TERMB_CARD", "/nonexistent");
+            object[] args = { true, "", "", "" };
+            Call("GetIDCode", args);
+            Assert.Equal(new object[] { false, "请放身份证" }, new[] { args[0], args[1] });
+        }
+
+        [Fact]
+        public void SocialSecurityCardGivesItsRow()
+        {
+            Card("SSCARD_CARD", "110000|123456789012345678|A01|C9|李四|1|\n", "UTF-8");
+            Call("ReadSocialCard_Click", null, EventArgs.Empty);
+            DataGridViewRow row = Get<DataGridView>("dataGridView1").Rows[0];
+            Assert.Equal(new object[] { "123456789012345678", "李四" }, new[] { row.Cells[0].Value, row.Cells[1].Value });
+        }
+
+        [Fact]
+        public void PollingAddsTheCardOnceAndPrintsItOnce()
+        {
+            int pages = 0;
+            Get<PrintDocument>("printDocument1").PrintController = new PreviewPrintController();
+            Get<PrintDocument>("printDocument1").PrintPage += (s, e) => pages++;
+            Get<CheckBox>("chk_IdCard").Checked = true;
+            Card("TERMB_CARD", "王五\n110101199003071234\n", "GB2312");
+            Call("ProcessPrintQueue");
+            Call("ProcessPrintQueue");
+            Assert.Equal(1, Get<DataGridView>("dataGridView1").Rows.Count);
+            Assert.Equal(1, pages);
+        }
     }
 }

@@ -731,15 +731,49 @@ namespace dm
 
         public static String GetIDCode(ref Boolean CodeState, ref String ErrDesc, ref String IName, ref String ICard)
         {
-            return null;   
+            ErrDesc = IdCardReader.CardReaderNative.InitComm(1001) != 1 ? "读卡器连接失败" : IdCardReader.CardReaderNative.Authenticate() != 1 ? "请放身份证" : IdCardReader.CardReaderNative.ReadContent(4) != 1 ? "读卡失败" : "";
+            CodeState = ErrDesc.Length == 0;
+            if (CodeState)
+            {
+                byte[] buffer = new byte[256];
+                int length = buffer.Length;
+                IdCardReader.CardReaderNative.GetPeopleName(ref buffer[0], ref length);
+                IName = Encoding.GetEncoding("GB2312").GetString(buffer, 0, length).Trim();
+                length = buffer.Length;
+                IdCardReader.CardReaderNative.GetPeopleIDCode(ref buffer[0], ref length);
+                ICard = Encoding.ASCII.GetString(buffer, 0, length).Trim();
+            }
+            IdCardReader.CardReaderNative.CloseComm();
+            return ICard;
         }
 
         private void ReadIdCard_Click(object sender, EventArgs e)
         {
+            bool state = false;
+            string err = "", name = "", card = "";
+            GetIDCode(ref state, ref err, ref name, ref card);
+            if (!state)
+            {
+                MessageBox.Show(err);
+                return;
+            }
+            int index = dataGridView1.Rows.Add(card, name);
+            dataGridView1.ClearSelection();
+            dataGridView1.Rows[index].Selected = true;
+            dataGridView1_CellClick(sender, new DataGridViewCellEventArgs(0, index));
         }
 
         private void ReadSocialCard_Click(object sender, EventArgs e)
         {
+            StringBuilder outInfo = new StringBuilder(1024);
+            int result = iReadCardBas(3, outInfo);
+            if (result != 0)
+            {
+                MessageBox.Show("读社保卡失败: " + result);
+                return;
+            }
+            string[] fields = outInfo.ToString().Split('|');
+            dataGridView1.Rows.Add(fields[1], fields[4]);
         }
 
         public void FillData()
@@ -759,14 +793,51 @@ namespace dm
 
         private void StartPolling_Click(object sender, EventArgs e)
         {
+            if (_timer == null)
+            {
+                _timer = new System.Timers.Timer(1000);
+                _timer.Elapsed += new ElapsedEventHandler(callback);
+            }
+            _timer.Enabled = !_timer.Enabled;
+            btnStartPolling.Text = _timer.Enabled ? "停止轮询" : "开始轮询";
         }
 
         public void callback(Object source, ElapsedEventArgs e)
         {
+            if (System.Threading.Monitor.TryEnter(_timer))
+            {
+                try
+                {
+                    this.Invoke(new Action(ProcessPrintQueue));
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(_timer);
+                }
+            }
         }
 
         private void ProcessPrintQueue()
         {
+            bool state = false;
+            string err = "", name = "", card = "";
+            int last = dataGridView1.Rows.Count - 1;
+            if (chk_IdCard.Checked)
+            {
+                GetIDCode(ref state, ref err, ref name, ref card);
+            }
+            if (state && (last < 0 || Convert.ToString(dataGridView1.Rows[last].Cells[0].Value) != card))
+            {
+                dataGridView1.Rows.Add(card, name);
+            }
+            _totalRows = dataGridView1.Rows.Count;
+            if (_currentRow < _totalRows)
+            {
+                _printIndex = 0;
+                _pageIndex = 0;
+                pgb.Maximum = (_totalRows - _currentRow) * _printCount;
+                printDocument1.Print();
+            }
         }
 
         private void tabControl3_SelectedIndexChanged(object sender, EventArgs e)
