@@ -203,4 +203,28 @@ namespace linear.Tests
             Assert.Equal(1, pages);
         }
     }
+
+    public class CipherUtilTests
+    {
+        private static string Run(string name, string input, string key)
+        {
+            try
+            {
+                return (string)typeof(dm.Form1).Assembly.GetType("Cryptography2.CipherUtil").GetMethod(name).Invoke(null, new object[] { input, key });
+            }
+            catch (TargetInvocationException)
+            {
+                return null;
+            }
+        }
+
+        [Fact]
+        public void RoundTripGivesTheTextBackOnlyForItsKey()
+        {
+            string secret = Run("Encrypt", "条码打印 label", "12345678");
+            Assert.NotEqual("条码打印 label", secret);
+            Assert.Equal("条码打印 label", Run("Decrypt", secret, "12345678"));
+            Assert.NotEqual("条码打印 label", Run("Decrypt", secret, "87654321"));
+        }
+    }
 }
