@@ -962,24 +962,10 @@ namespace dm
             this.tabControl1.Controls.Add(this.tabPage1);
             this.tabControl1.Controls.Add(this.tabPage4);
             this.tabControl1.Dock = DockStyle.Fill;
-            this.tabPage1.Controls.Add(this.btnView);
-            this.tabPage1.Controls.Add(this.dataGridView1);
-            this.tabPage1.Controls.Add(this.txtSearch);
-            this.tabPage1.Controls.Add(this.btnAdd);
-            this.tabPage1.Controls.Add(this.btnClearPrintData);
-            this.tabPage1.Controls.Add(this.cmb_ITF);
-            this.tabPage1.Controls.Add(this.picBarCode);
-            this.tabPage1.Controls.Add(this.label1);
-            this.tabPage1.Controls.Add(this.nPrintNum);
-            this.tabPage1.Controls.Add(this.btn_PrintStart);
-            this.tabPage1.Controls.Add(this.btn_PrintPreview);
-            this.tabPage1.Controls.Add(this.btnCancelPrint);
-            this.tabPage1.Controls.Add(this.pgb);
-            this.tabPage1.Controls.Add(this.lbl_Page);
-            this.tabPage1.Controls.Add(this.chk_IdCard);
-            this.tabPage1.Controls.Add(this.btnReadIdCard);
-            this.tabPage1.Controls.Add(this.btnReadSocialCard);
-            this.tabPage1.Controls.Add(this.btnStartPolling);
+            this.tabPage1.Controls.AddRange(new Control[] {
+                this.btnView, this.dataGridView1, this.txtSearch, this.btnAdd, this.btnClearPrintData, this.cmb_ITF, this.picBarCode, this.label1,
+                this.nPrintNum, this.btn_PrintStart, this.btn_PrintPreview, this.btnCancelPrint, this.pgb, this.lbl_Page, this.chk_IdCard,
+                this.btnReadIdCard, this.btnReadSocialCard, this.btnStartPolling });
             this.tabPage1.Text = "条码打印";
             this.btnView.Location = new System.Drawing.Point(10, 10);
             this.btnView.Text = "浏览...";
@@ -1038,29 +1024,11 @@ namespace dm
             this.btnStartPolling.Location = new System.Drawing.Point(590, 395);
             this.btnStartPolling.Text = "开始轮询";
             this.btnStartPolling.Click += new System.EventHandler(this.StartPolling_Click);
-            this.tabPage4.Controls.Add(this.label5);
-            this.tabPage4.Controls.Add(this.cmb_PrinterNames);
-            this.tabPage4.Controls.Add(this.label6);
-            this.tabPage4.Controls.Add(this.numericUd_PageWidth);
-            this.tabPage4.Controls.Add(this.label7);
-            this.tabPage4.Controls.Add(this.numericUd_PageHeight);
-            this.tabPage4.Controls.Add(this.label8);
-            this.tabPage4.Controls.Add(this.numericUd_HorizontalOffset);
-            this.tabPage4.Controls.Add(this.label9);
-            this.tabPage4.Controls.Add(this.numericUd_VerticalOffset);
-            this.tabPage4.Controls.Add(this.label10);
-            this.tabPage4.Controls.Add(this.txtW);
-            this.tabPage4.Controls.Add(this.label11);
-            this.tabPage4.Controls.Add(this.txtH);
-            this.tabPage4.Controls.Add(this.label12);
-            this.tabPage4.Controls.Add(this.cmb_FontFamily);
-            this.tabPage4.Controls.Add(this.label13);
-            this.tabPage4.Controls.Add(this.cmb_fontStyle);
-            this.tabPage4.Controls.Add(this.rb_2in);
-            this.tabPage4.Controls.Add(this.rb_3in);
-            this.tabPage4.Controls.Add(this.rb_58mm);
-            this.tabPage4.Controls.Add(this.rb_80mm);
-            this.tabPage4.Controls.Add(this.btn_Settings);
+            this.tabPage4.Controls.AddRange(new Control[] {
+                this.label5, this.cmb_PrinterNames, this.label6, this.numericUd_PageWidth, this.label7, this.numericUd_PageHeight, this.label8,
+                this.numericUd_HorizontalOffset, this.label9, this.numericUd_VerticalOffset, this.label10, this.txtW, this.label11, this.txtH,
+                this.label12, this.cmb_FontFamily, this.label13, this.cmb_fontStyle, this.rb_2in, this.rb_3in, this.rb_58mm, this.rb_80mm,
+                this.btn_Settings });
             this.tabPage4.Text = "打印设置";
             this.label5.Location = new System.Drawing.Point(20, 18);
             this.label5.Text = "打印机";
