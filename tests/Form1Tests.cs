@@ -112,6 +112,9 @@ namespace linear.Tests
             Assert.Equal(4, pages);
             Assert.Equal("第 4/4 张", Get<Label>("lbl_Page").Text);
             pages = 0;
+            document.Print();
+            Assert.Equal(4, pages);
+            pages = 0;
             cancel = true;
             Call("btn_PrintStart_Click", null, EventArgs.Empty);
             Assert.Equal(2, pages);

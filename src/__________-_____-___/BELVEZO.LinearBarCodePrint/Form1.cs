@@ -527,6 +527,13 @@ namespace dm
 
         private void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
         {
+            // 预览后在预览窗口中打印时从第一行开始
+            if (_currentRow >= _totalRows)
+            {
+                _currentRow = 0;
+                _printIndex = 0;
+                _pageIndex = 0;
+            }
             DataGridViewRow row = dataGridView1.Rows[_currentRow];
             string code = Convert.ToString(row.Cells[0].Value);
             float x = _offsetX * 100 / 25.4f;
